@@ -9,14 +9,11 @@ public class Object
     public static List<GameObject> made = new();
     public static void Destroy(GameObject gameObject) => made.Remove(gameObject);
 
-    public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
-    {
+    public static void Instantiate(GameObject original, Vector3 position, Quaternion rotation) =>
         made.Add(new() { tag = original.tag, transform = new() { position = position } });
-        return made[^1];
-    }
 }
 
-public class GameObject : Object { public string tag; public Transform transform = new(); }
+public class GameObject : Object { public string tag; public Transform transform; }
 public class Transform { public Vector3 position; }
 
 public class Component : Object
