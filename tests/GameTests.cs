@@ -1,4 +1,4 @@
-// The game's jobs, played through Program as its Main joins the scripts.
+// Plays the game through Program as its Main joins the scripts.
 using UnityEngine;
 using Xunit;
 using static Program;
